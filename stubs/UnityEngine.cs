@@ -41,8 +41,8 @@ public class MonoBehaviour
 {
     public const float frameTime = 1f / 60;
     public Transform transform;
-    public bool destroyed;
     private int frame, end = int.MaxValue;
+    public bool destroyed => frame >= end;
 
     public static void Destroy(MonoBehaviour component, float seconds) => component.end = component.frame + (int)MathF.Round(seconds / frameTime);
 
@@ -52,7 +52,7 @@ public class MonoBehaviour
         if (destroyed) return;
         if (frame == 0) Call("Start");
         Call("Update");
-        destroyed = ++frame >= end;
+        frame++;
     }
 
     private void Call(string method) => GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(this, null);
